@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class UI_GamePlay_VehicleControls : UI_GamePlayPart
+{
+	public GameObject wheel;
+	public GameObject arrows;
+
+	public override void setUp()
+    {
+        base.setUp();
+		this.setUpUIforMotorControl();
+	    this.setUpUIforDirectionControl();
+	}
+	
+	private void setUpUIforMotorControl()
+    {
+		if (Management.Instance.gamePlay.vehicleInput.motorType == VehicleInput.MotorType.USER_CONTROLLED
+            || Management.Instance.gamePlay.vehicleInput.motorType == VehicleInput.MotorType.GAS_SLIDER)
+		{
+		}
+        else if (Management.Instance.gamePlay.vehicleInput.motorType == VehicleInput.MotorType.NON_STOP)
+		{
+		}
+	}
+
+	private void setUpUIforDirectionControl()
+	{
+		// Exactly one of wheel or arrows is shown for WHEEL or ARROW, and neither is changed for
+		// any other setting.
+		if (DataCenter.Instance.settingData.vehicleControl == SettingsData.VehicleControl.WHEEL)
+		{
+			NGUITools.SetActive(this.arrows.gameObject, false);
+			NGUITools.SetActive(this.wheel.gameObject, true);
+		}
+		if (DataCenter.Instance.settingData.vehicleControl == SettingsData.VehicleControl.ARROW)
+		{
+			NGUITools.SetActive(this.wheel.gameObject, false);
+			NGUITools.SetActive(this.arrows.gameObject, true);
+		}
+	}
+
+	/// <summary>
+	/// Activating shows both wheel and arrows, overriding the choice made in setUp.
+	/// </summary>
+	public override void setActivePart(bool active)
+    {
+        base.setActivePart(active);
+		NGUITools.SetActive(this.wheel.gameObject, active);
+		NGUITools.SetActive(this.arrows.gameObject, active);
+	}
+}
