@@ -38,10 +38,10 @@ public class Detector : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Returns false for every object as written, so ignoredObjects has no effect on detection.
+	/// Objects in ignoredObjects are not detected.
 	/// </summary>
 	public bool isObjectIgnored(GameObject go) {
-		return false;
+		return System.Array.IndexOf (ignoredObjects, go) >= 0;
 	}
 
 	public virtual void collidedAfterAction(GameObject go) {

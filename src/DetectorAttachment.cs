@@ -18,24 +18,22 @@ public class DetectorAttachment : MonoBehaviour {
 	#region METHODS
 
 	/// <summary>
-	/// Solid collisions reach detectors set to TRIGGER_ENTER or ANY; COLLISION_ENTER is not checked
-	/// here.
+	/// Solid collisions reach detectors set to COLLISION_ENTER or ANY.
 	/// </summary>
 	void OnCollisionEnter(Collision collision) {
 		// Nothing is reported until the attachment is activated.
 		if (isActive) {
 			for (int i = 0; i < activeDetectorsList.Count; i++) {
-				if (activeDetectorsList [i].collisionType == Detectors.CollisionType.TRIGGER_ENTER || activeDetectorsList [i].collisionType == Detectors.CollisionType.ANY) {
+				if (activeDetectorsList [i].collisionType == Detectors.CollisionType.COLLISION_ENTER || activeDetectorsList [i].collisionType == Detectors.CollisionType.ANY) {
 					if (activeDetectorsList [i].isObjectIgnored (collision.gameObject) == false) {
 						if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.ANY) {
-							// The layer test is an exact match, so it passes only when
-							// detectionLayer holds the collider's single layer bit. A mask with
-							// two layers never matches.
-							if (collision.gameObject.tag == activeDetectorsList [i].tagCollisionObject || (1 << collision.gameObject.layer) == (int)activeDetectorsList [i].detectionLayer) {
+							// The layer test passes when detectionLayer holds the collider's layer
+							// bit, so a mask may hold several layers.
+							if (collision.gameObject.tag == activeDetectorsList [i].tagCollisionObject || ((1 << collision.gameObject.layer) & (int)activeDetectorsList [i].detectionLayer) != 0) {
 								activeDetectorsList [i].collided (collision.gameObject);
 							}
 						} else if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.LAYER) {
-							if ((1 << collision.gameObject.layer) == (int)activeDetectorsList [i].detectionLayer) {
+							if (((1 << collision.gameObject.layer) & (int)activeDetectorsList [i].detectionLayer) != 0) {
 								activeDetectorsList [i].collided (collision.gameObject);
 							}
 						} else if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.TAG) {
@@ -50,20 +48,19 @@ public class DetectorAttachment : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Trigger entries reach detectors set to TRIGGER_EXIT or ANY.
+	/// Trigger entries reach detectors set to TRIGGER_ENTER or ANY.
 	/// </summary>
 	void OnTriggerEnter(Collider collision) {
 		if (isActive) {
 			for (int i = 0; i < activeDetectorsList.Count; i++) {
-				// This line checks TRIGGER_EXIT even though this is the enter handler.
-				if (activeDetectorsList [i].collisionType == Detectors.CollisionType.TRIGGER_EXIT || activeDetectorsList [i].collisionType == Detectors.CollisionType.ANY) {
+				if (activeDetectorsList [i].collisionType == Detectors.CollisionType.TRIGGER_ENTER || activeDetectorsList [i].collisionType == Detectors.CollisionType.ANY) {
 					if (activeDetectorsList [i].isObjectIgnored (collision.gameObject) == false) {
 						if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.ANY) {
-							if (collision.gameObject.tag == activeDetectorsList [i].tagCollisionObject || (1 << collision.gameObject.layer) == (int)activeDetectorsList [i].detectionLayer) {
+							if (collision.gameObject.tag == activeDetectorsList [i].tagCollisionObject || ((1 << collision.gameObject.layer) & (int)activeDetectorsList [i].detectionLayer) != 0) {
 								activeDetectorsList [i].collided (collision.gameObject);
 							}
 						} else if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.LAYER) {
-							if ((1 << collision.gameObject.layer) == (int)activeDetectorsList [i].detectionLayer) {
+							if (((1 << collision.gameObject.layer) & (int)activeDetectorsList [i].detectionLayer) != 0) {
 								activeDetectorsList [i].collided (collision.gameObject);
 							}
 						} else if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.TAG) {
@@ -87,11 +84,11 @@ public class DetectorAttachment : MonoBehaviour {
 				if (activeDetectorsList [i].collisionType == Detectors.CollisionType.TRIGGER_ENTER || activeDetectorsList [i].collisionType == Detectors.CollisionType.ANY) {
 					if (activeDetectorsList [i].isObjectIgnored (collision.gameObject) == false) {
 						if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.ANY) {
-							if (collision.gameObject.tag == activeDetectorsList [i].tagCollisionObject || (1 << collision.gameObject.layer) == (int)activeDetectorsList [i].detectionLayer) {
+							if (collision.gameObject.tag == activeDetectorsList [i].tagCollisionObject || ((1 << collision.gameObject.layer) & (int)activeDetectorsList [i].detectionLayer) != 0) {
 								activeDetectorsList [i].triggerExit (collision.gameObject);
 							}
 						} else if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.LAYER) {
-							if ((1 << collision.gameObject.layer) == (int)activeDetectorsList [i].detectionLayer) {
+							if (((1 << collision.gameObject.layer) & (int)activeDetectorsList [i].detectionLayer) != 0) {
 								activeDetectorsList [i].triggerExit (collision.gameObject);
 							}
 						} else if (activeDetectorsList [i].collisionLevel == Detectors.CollisionLevel.TAG) {

@@ -40,7 +40,10 @@ public class Detector_Crash : Detector {
 
 	//-------------------------------------------------------------------------
 	public override void collidedAfterAction (GameObject go) {
-		crashed (go);
+		// Hits within the ignore window after a crash are not crashes.
+		if (isIgnoreCrash == false) {
+			crashed (go);
+		}
 	}
 
 	public void crashed(GameObject crashedObject) {

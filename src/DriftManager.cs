@@ -101,6 +101,10 @@ public class DriftManager : GamePlayManager {
 			if (isDrifting == true && isDriftCompleted == true) {
 				// Two money per second of drift, rounded down: 3.7 s pays (int)7.4 = 7.
 				driftMoney = (int) (driftTime * 2);
+				// Twice the money while DOUBLE_CASH is bought.
+				if (Management.Instance.game.storeManager.getStoreItemClassic (StoreData.Classic.DOUBLE_CASH).isBought) {
+					driftMoney *= 2;
+				}
 				driftMoneyEarned += driftMoney;
 
 				if (driftMoney > bestDriftMoney) {
@@ -127,15 +131,14 @@ public class DriftManager : GamePlayManager {
 	//-------------------------------------------------------------------------
 	//-------------------------------------------------------------------------
 	private float getRealNumberFromProgressBar(float progressBarNumber, float minRealNumber, float maxRealNumber) {
-		// Scales the bar by the maximum only, so the minimum acts as a floor. For slip, 0.5 gives
-		// 40, but 0.05 gives 4, which is then raised to 9.
+		// Maps the bar over the minimum to maximum range: for slip, 0.5 gives 44.5.
 		float realNumber = 0;
 		if (progressBarNumber == 0 || progressBarNumber < 0) {
 			realNumber = minRealNumber;
 		} else if (progressBarNumber == 1 || progressBarNumber > 1) {
 			realNumber = maxRealNumber;
 		} else {
-			realNumber = (progressBarNumber * maxRealNumber) / 1;
+			realNumber = minRealNumber + progressBarNumber * (maxRealNumber - minRealNumber);
 		}
 		if (realNumber < minRealNumber) {
 			realNumber = minRealNumber;
@@ -147,8 +150,7 @@ public class DriftManager : GamePlayManager {
 	}
 
 	/// <summary>
-	/// Inverse map over the minimum to maximum range: slip 44.5 gives (44.5 - 9) / 71 = 0.5. It is
-	/// not the exact inverse of the setter above.
+	/// Inverse map over the minimum to maximum range: slip 44.5 gives (44.5 - 9) / 71 = 0.5.
 	/// </summary>
 	private float getProgressBarFromRealNumber(float realNumber, float minRealNumber, float maxRealNumber) {
 		float difference = maxRealNumber - minRealNumber;

@@ -1,0 +1,15 @@
+public class Advertisements
+{
+	public enum Company
+	{
+		ADMOB,
+		UNITY_ADS
+	}
+
+	public enum Type
+	{
+		BANNER,
+		INTERSTITIAL,
+		VIDEO
+	}
+}

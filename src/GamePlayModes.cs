@@ -1,0 +1,10 @@
+public class GamePlayModes
+{
+	public enum Mode
+	{
+		NONE,
+		LEVEL,
+		DRIFT,
+		FREE
+	}
+}

@@ -1,0 +1,9 @@
+public class SocialData
+{
+	public enum SocialItems
+	{
+		RATE,
+		FACEBOOK,
+		TWITTER
+	}
+}
