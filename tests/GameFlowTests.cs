@@ -103,6 +103,9 @@ public class GameFlowTests : GameTest
 		Assert.True(this.shown("UI/GameEnd/Win/Container"));
 		Assert.False(managers.levelManager.levelList[1].isLocked);
 		Assert.True(managers.levelManager.levelList[2].isLocked);
+		float timeLeft = gamePlay.timeManager.countDownTime;
+		this.run("wait 1");
+		Assert.Equal(timeLeft, gamePlay.timeManager.countDownTime);
 	}
 
 	[Fact]
