@@ -1,13 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// The app's links.
+/// The app's links; RATE gives a reward instead of a link.
 /// </summary>
 public class AppInfo : MonoBehaviour {
 
 	#region VARIABLES
 	public static AppInfo Instance;
-	public string urlRate;
 	public string urlFacebook;
 	public string urlTwitter;
 	#endregion
@@ -20,9 +19,6 @@ public class AppInfo : MonoBehaviour {
 
 	public void openSocialUrl(SocialData.SocialItems socialItem) {
 		switch (socialItem) {
-		case SocialData.SocialItems.RATE:
-			Application.OpenURL (urlRate);
-			break;
 		case SocialData.SocialItems.FACEBOOK:
 			Application.OpenURL (urlFacebook);
 			break;

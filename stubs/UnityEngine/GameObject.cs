@@ -16,7 +16,7 @@ namespace UnityEngine
 		private readonly List<Component> components = new List<Component>();
 		public string tag = "Untagged";
 		public int layer;
-		public bool activeSelf = true;
+		public bool activeSelf { get; private set; } = true;
 		public readonly Transform transform;
 
 		public GameObject(string name)

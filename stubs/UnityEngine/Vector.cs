@@ -55,11 +55,6 @@ namespace UnityEngine
 			get { return new Vector2(0f, 1f); }
 		}
 
-		public float magnitude
-		{
-			get { return (float)Math.Sqrt(this.x * this.x + this.y * this.y); }
-		}
-
 		public static float Angle(Vector2 from, Vector2 to)
 		{
 			return Vector3.Angle(new Vector3(from.x, from.y, 0f), new Vector3(to.x, to.y, 0f));
@@ -68,11 +63,6 @@ namespace UnityEngine
 		public static Vector2 operator -(Vector2 a, Vector2 b)
 		{
 			return new Vector2(a.x - b.x, a.y - b.y);
-		}
-
-		public override string ToString()
-		{
-			return "(" + this.x + ", " + this.y + ")";
 		}
 	}
 
