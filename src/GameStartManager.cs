@@ -28,11 +28,9 @@ public class GameStartManager : GameManager {
 		ManagementGamePlay gamePlay = Management.Instance.gamePlay;
 		currentMode = mode;
 		Time.timeScale = 1f;
-		if (mode == GamePlayModes.Mode.LEVEL) {
-			gamePlay.parkManager.parkObject = game.levelManager.getLevel (game.levelManager.mapIDSelected, game.levelManager.levelIDSelected);
-		}
 		game.vehicleManagerAdapter.selectVehicle (DataCenter.Instance.playerData.selectedCar);
 		if (mode == GamePlayModes.Mode.LEVEL) {
+			gamePlay.parkManager.parkObject = game.levelManager.getLevel (game.levelManager.mapIDSelected, game.levelManager.levelIDSelected);
 			game.vehicleManagerAdapter.positionVehicle (gamePlay.parkManager.parkObject.startPoint, gamePlay.parkManager.parkObject.startPoint);
 		}
 		gamePlay.driftManager.setVehicle (game.vehicleManagerAdapter.selectedVehicle.gameObject);
