@@ -17,10 +17,15 @@ public class UI_MainManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// HOME also leaves the game's screen and starts the menu history afresh.
+	/// HOME also leaves the game's screen and starts the menu history afresh; once a game has ended,
+	/// the next menu is opened from HOME, so the end part is hidden and Back leads to HOME.
 	/// </summary>
 	public void setMenu(UI_Menus.Menu menu)
 	{
+		if (menu != UI_Menus.Menu.HOME && this.uiScreenManager.currentScreen == UI_Screens.Screen.GAME_END)
+		{
+			this.setMenu(UI_Menus.Menu.HOME);
+		}
 		if (menu == UI_Menus.Menu.HOME)
 		{
 			this.uiScreenManager.setScreen(UI_Screens.Screen.MENU);

@@ -106,6 +106,16 @@ public class GameFlowTests : GameTest
 		float timeLeft = gamePlay.timeManager.countDownTime;
 		this.run("wait 1");
 		Assert.Equal(timeLeft, gamePlay.timeManager.countDownTime);
+
+		this.run("click UI/GameEnd/Win/Container/Levels");
+		Assert.True(this.shown("UI/Menus/LevelsMap"));
+		Assert.False(this.shown("UI/GameEnd/Win/Container"));
+		this.run("click UI/Menus/LevelsMap/Back");
+		Assert.True(this.shown("UI/Menus/Home"));
+		this.run("click UI/Menus/Home/Levels", "click UI/Menus/LevelsMap/Open");
+		Assert.False(this.shown("UI/Menus/Levels/MAP_01_LEVEL_02/Lock"));
+		this.run("click UI/Menus/Levels/MAP_01_LEVEL_02");
+		Assert.Same(managers.levelManager.levelList[1], gamePlay.parkManager.parkObject);
 	}
 
 	[Fact]
