@@ -26,7 +26,7 @@ public class DriftTests : GameTest
 	[Fact]
 	public void NoDriftBelowTheSpeedOrTheAngle()
 	{
-		this.run("click UI/Menus/Home/Drift", "heading 0", "velocity 0.5 0.5", "wait 1", "velocity 1 10", "wait 1", "velocity 0 0", "wait 0.1");
+		this.run("click UI/Menus/Home/Drift", "heading 0", "velocity 0.5 0.5", "wait 1", "velocity 1 10", "wait 1", "velocity 0 -5", "wait 1", "velocity 0 0", "wait 0.1");
 		Assert.Equal(0, data.totalMoney);
 		Assert.False(gamePlay.driftManager.isDrifting);
 	}

@@ -132,7 +132,7 @@ public class GameFlowTests : GameTest
 	[Fact]
 	public void TelemetryShowsSpeedAndTimeAndTheCountDownEndsTheGame()
 	{
-		this.run("click UI/Menus/Home/Free", "velocity 10 0", "wait 0.1");
+		this.run("click UI/Menus/Home/Free", "velocity 0 10", "wait 0.1");
 		Assert.Equal("36 kph", this.find("UI/HUD/Telemetry/Container/Speed").GetComponent<UILabel>().text);
 		Assert.Equal("1:59", this.find("UI/HUD/Telemetry/Container/Time").GetComponent<UILabel>().text);
 		gamePlay.timeManager.countDownTime = 65.5f;

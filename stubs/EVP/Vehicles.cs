@@ -11,9 +11,15 @@ namespace EVP
 		public float tcRatio;
 		public float steerInput;
 
+		// The speed along the car's heading, negative while it backs up.
 		public float speed
 		{
-			get { return base.GetComponent<Rigidbody>().velocity.magnitude; }
+			get
+			{
+				Vector3 velocity = base.GetComponent<Rigidbody>().velocity;
+				Vector3 forward = base.transform.forward;
+				return velocity.x * forward.x + velocity.y * forward.y + velocity.z * forward.z;
+			}
 		}
 
 		public void ResetVehicle()
