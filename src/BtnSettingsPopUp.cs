@@ -9,7 +9,7 @@ public class BtnSettingsPopUp : MonoBehaviour
 	{
 		// The field is replaced by the component on this object, so one must be present.
 		this.uiPopUpList = base.gameObject.GetComponent<UIPopupList>();
-		EventDelegate.Add(this.uiPopUpList.onChange, new EventDelegate.Callback(this.onPopUpListChange));
+		EventDelegate.Add(this.uiPopUpList.onChange, this.onPopUpListChange);
 	}
 
 	public void onPopUpListChange()

@@ -7,12 +7,12 @@ public class UI_GamePlay_Crash : UI_GamePlayPart
 
 	private void OnEnable()
 	{
-		Detector_Crash.onObjectCrashed += new Detector_Crash.Detector_CrashEventHandler(this.animateCrash);
+		Detector_Crash.onObjectCrashed += this.animateCrash;
 	}
 
 	private void OnDisable()
 	{
-		Detector_Crash.onObjectCrashed -= new Detector_Crash.Detector_CrashEventHandler(this.animateCrash);
+		Detector_Crash.onObjectCrashed -= this.animateCrash;
 	}
 
 	public void animateCrash(GameObject g, GameObject g2, int c)

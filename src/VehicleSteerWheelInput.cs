@@ -24,7 +24,7 @@ public class VehicleSteerWheelInput : BtnVehicleControl
 	{
 		// The cached screen center goes stale after a resize, so the event only flags it and
 		// updateControl recomputes it a second later.
-		UICamera.onScreenResize += new UICamera.OnScreenResize(this.positionChanged);
+		UICamera.onScreenResize += this.positionChanged;
 	}
 
 	protected override void updateControl()
