@@ -15,14 +15,13 @@ public class UI_GamePlay_Crash : UI_GamePlayPart
 		Detector_Crash.onObjectCrashed -= this.animateCrash;
 	}
 
-	public void animateCrash(GameObject g, GameObject g2, int c)
+	public void animateCrash(GameObject crasher, GameObject crashedObject, int crashCounter)
 	{
 		// Stops any running punch and restores scale 1 first, so repeated crashes do not stack
 		// scale offsets.
 		iTween.Stop(this.crashBox.gameObject);
 		this.crashBox.transform.localScale = new Vector3(1f, 1f, 1f);
-		float num = 1.2f;
-		iTween.PunchScale(this.crashBox, new Vector3(num, num, num), 1.5f);
+		iTween.PunchScale(this.crashBox, new Vector3(1.2f, 1.2f, 1.2f), 1.5f);
 	}
 
 	public override void setActivePart(bool active)
