@@ -111,21 +111,21 @@ public class VehicleSteerWheelInput : BtnVehicleControl
 				this.wheelAngleScaledToOne = -this.wheelAngle / this.wheelAngleMax;
 			else
 				this.wheelAngleScaledToOne = 0f;
-			float num = this.speedRotateBack * Time.deltaTime;
+			float rotateBackStep = this.speedRotateBack * Time.deltaTime;
 			// Snaps to zero when the step would overshoot; for example 1000 * 0.016 = 16 against
 			// an angle of 10 gives 0 instead of -6.
-			if (Mathf.Abs(num) > Mathf.Abs(this.wheelAngle))
+			if (Mathf.Abs(rotateBackStep) > Mathf.Abs(this.wheelAngle))
 			{
 				this.wheelAngle = 0f;
 				return;
 			}
 			if (this.wheelAngle > 0f)
 			{
-				this.wheelAngle -= num;
+				this.wheelAngle -= rotateBackStep;
 			}
 			else
 			{
-				this.wheelAngle += num;
+				this.wheelAngle += rotateBackStep;
 			}
 		}
 		else
