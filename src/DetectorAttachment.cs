@@ -170,8 +170,8 @@ public class DetectorAttachment : MonoBehaviour {
 	}
 
 	private void setActiveDetector(Detectors.DetectorType detectorType, bool active) {
-		Detector selectedDetectorType = getDetector (detectorType);
-		selectedDetectorType.gameObject.SetActive (active);
+		Detector selectedDetector = getDetector (detectorType);
+		selectedDetector.gameObject.SetActive (active);
 	}
 
 	/// <summary>

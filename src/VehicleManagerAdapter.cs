@@ -51,8 +51,8 @@ public class VehicleManagerAdapter : GameManager {
 		preSelectionFunctionalities ();
 		for (int i = 0; i < vehicleManager.vehicles.Length; i++) {
 			// Every vehicle must carry a Car component, or this line throws.
-			Car carGO = vehicleManager.vehicles [i].gameObject.GetComponent<Car> ();
-			if (carGO.carID == carID) {
+			Car car = vehicleManager.vehicles [i].gameObject.GetComponent<Car> ();
+			if (car.carID == carID) {
 				vehicleManager.SelectVehicle (i);
 				selectedVehicleAudio = vehicleManager.vehicles [i].gameObject.GetComponent<VehicleAudio>();
 				postSelectionFunctionalities ();
