@@ -83,7 +83,7 @@ public class DriftManager : GamePlayManager {
 		if (vehicle != null && vehicleRigidBody != null) {
 			
 			// Both speed checks must pass: rigidbody speed above 1 and controller speed above 1.
-			if (vehicleRigidBody.velocity.magnitude > minMagnitude && Management.Instance.game.vehicleManagerAdapter.selectedVehicle.speed > 1) {
+			if (vehicleRigidBody.velocity.magnitude > minMagnitude && Management.Instance.game.vehicleManagerAdapter.selectedVehicle.speed > minMagnitude) {
 				// A drift counts while the velocity is more than 10 degrees away from the car's
 				// forward direction.
 				if (Vector3.Angle (vehicle.transform.forward, vehicleRigidBody.velocity) > minAngle) {
