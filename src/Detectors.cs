@@ -29,10 +29,10 @@ public class Detectors : MonoBehaviour {
 	/// Any collider
 	/// </summary>
 	public enum CollisionLevel {
+		NONE = 0,
 		/// <summary>
 		/// ANY accepts a match on either tag or layer.
 		/// </summary>
-		NONE = 0,
 		ANY = 1,
 		TAG = 2,
 		LAYER = 3
